@@ -1,0 +1,21 @@
+using System.Windows.Forms;
+
+namespace FusionAnalyser
+{
+    public partial class FormShowReadsData : Form
+    {
+        public FormShowReadsData()
+        {
+            InitializeComponent();
+            this.FormClosing += FormShowReadsData_FormClosing;
+        }
+
+        private void FormShowReadsData_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // The results viewer keeps one instance for the reads of a row and shows it again, so
+            // closing only hides it.
+            e.Cancel = true;
+            this.Hide();
+        }
+    }
+}
