@@ -8,21 +8,24 @@ namespace FusionAnalyser.Tests
 {
     /// <summary>
     /// Writes a small project folder and exon database in the layout the main window reads, and
-    /// runs Analyze on them through the main window. Two fusions: GENEA-GENEB on chr1 and
-    /// GENEC-GENED across chr2 and chr3, each with three bridge pairs and two half-mapped pairs
-    /// whose unmapped mate crosses the junction of exon 2 and exon 2. One more GENEA-GENEB pair
-    /// has a mapping quality of 10 and is dropped by the MQ filter.
+    /// runs Analyze on them through the main window. The candidates it gives:
+    /// GENEA-GENEB on chr1: three bridge pairs, two half-mapped pairs across the junction of
+    /// exon 2 and exon 2, each read with one mismatch (score 0.950), in frame (GENEA's exons start
+    /// at phase 1), and one more pair with a mapping quality of 10 that the MQ filter drops;
+    /// GENEB-GENEA: three bridge pairs, its reciprocal;
+    /// GENED-GENEC across chr3 and chr2: three bridge pairs whose mates are both not "first"
+    /// (so the strand is not correct) and two half-mapped pairs across the junction.
     /// </summary>
     public static class AnalysisData
     {
         public const int ReadLength = 40;
         static readonly string[] Categories = { "SAME_CHR_UNKNOWN_EXON", "SAME_CHR_SAME_GENE", "SAME_CHR_DIFF_GENES", "HALF_MAPPED", "DIFF_CHR_DIFF_GENES", "DIFF_CHR_UNKNOWN_EXON" };
 
-        // gene -> chromosome, first exon start
-        public static readonly Dictionary<string, Tuple<string, int>> Genes = new Dictionary<string, Tuple<string, int>>
+        // gene -> chromosome, first exon start, frame of its exons
+        public static readonly Dictionary<string, Tuple<string, int, string>> Genes = new Dictionary<string, Tuple<string, int, string>>
         {
-            { "GENEA", Tuple.Create("chr1", 1000) }, { "GENEB", Tuple.Create("chr1", 10000) },
-            { "GENEC", Tuple.Create("chr2", 5000) }, { "GENED", Tuple.Create("chr3", 8000) },
+            { "GENEA", Tuple.Create("chr1", 1000, "1,Full,0,") }, { "GENEB", Tuple.Create("chr1", 10000, "0,Full,0,") },
+            { "GENEC", Tuple.Create("chr2", 5000, "0,Full,0,") }, { "GENED", Tuple.Create("chr3", 8000, "0,Full,0,") },
         };
 
         /// <summary>The 50-base sequence of exon 1, 2 or 3 of a gene, the same on every call.</summary>
@@ -39,35 +42,44 @@ namespace FusionAnalyser.Tests
             return Genes[gene].Item2 + (number - 1) * 1000;
         }
 
-        /// <summary>One 12-column read line of a pair file.</summary>
-        public static string Read(string name, string gene, int exon, string readStrand, int mappingQuality, string sequence)
+        /// <summary>One 12-column read line of a pair file, on exon 2 of a plus-strand gene.</summary>
+        public static string Read(string name, string gene, string readStrand, int mappingQuality)
         {
-            int start = ExonStart(gene, exon);
+            int start = ExonStart(gene, 2);
+            string sequence = Exon(gene, 2).Substring(0, ReadLength);
             return string.Join("\t", name, Genes[gene].Item1, gene, start.ToString(), (start + 49).ToString(), "+", sequence,
-                Exon(gene, exon), readStrand, mappingQuality.ToString(), new string('I', sequence.Length), sequence.Length + "M");
+                Exon(gene, 2), readStrand, mappingQuality.ToString(), new string('I', ReadLength), ReadLength + "M") + Environment.NewLine;
         }
 
-        /// <summary>A bridge pair: the upstream mate is "first" (read strand = gene strand), the other is not.</summary>
-        public static string BridgePair(string name, string upstream, string downstream, int mappingQuality)
+        /// <summary>A bridge pair; a mate is "first" when its read strand is "+", its gene's strand.</summary>
+        public static string BridgePair(string name, string gene1, string strand1, string gene2, string strand2, int mappingQuality)
         {
-            return Read(name + "/1", upstream, 2, "+", mappingQuality, Exon(upstream, 2).Substring(0, ReadLength)) + Environment.NewLine
-                + Read(name + "/2", downstream, 2, "-", mappingQuality, Exon(downstream, 2).Substring(0, ReadLength)) + Environment.NewLine;
+            return Read(name + "/1", gene1, strand1, mappingQuality) + Read(name + "/2", gene2, strand2, mappingQuality);
+        }
+
+        /// <summary>
+        /// The read-length cut of the junction of exon 2 and exon 2: the end of the upstream exon
+        /// and the start of the downstream one.
+        /// </summary>
+        public static string Junction(string upstream, string downstream)
+        {
+            return Exon(upstream, 2).Substring(50 - ReadLength) + Exon(downstream, 2).Substring(0, ReadLength);
         }
 
         /// <summary>
         /// A half-mapped pair: the unmapped mate carries the reverse complement of the junction's
-        /// read-length cut (end of upstream exon 2, start of downstream exon 2) from offset on.
+        /// read from offset on, with its base 30 changed when mismatch is set.
         /// </summary>
-        public static string HalfMappedPair(string name, string upstream, string downstream, int offset)
+        public static string HalfMappedPair(string name, string mappedGene, string mappedStrand, string junction, int offset, bool mismatch)
         {
-            string junction = Exon(upstream, 2).Substring(50 - ReadLength) + Exon(downstream, 2).Substring(0, ReadLength);
-            string unmapped = GlobalFunc.ReverseComplement(junction.Substring(offset, ReadLength));
-            return string.Join("\t", name + "/1", "*", "*", "0", "0", "*", unmapped, "*", "*", "0", new string('I', ReadLength), "*") + Environment.NewLine
-                + Read(name + "/2", upstream, 2, "+", 60, Exon(upstream, 2).Substring(0, ReadLength)) + Environment.NewLine;
+            char[] read = junction.Substring(offset, ReadLength).ToCharArray();
+            if (mismatch) { read[30] = read[30] == 'A' ? 'C' : 'A'; }
+            return string.Join("\t", name + "/1", "*", "*", "0", "0", "*", GlobalFunc.ReverseComplement(new string(read)), "*", "*", "0", new string('I', ReadLength), "*")
+                + Environment.NewLine + Read(name + "/2", mappedGene, mappedStrand, 60);
         }
 
-        /// <summary>Writes the exon database rows of the given genes, three plus-strand exons each.</summary>
-        public static string WriteExonDatabase(string folder, string frame = "0,Full,0,")
+        /// <summary>Writes the exon database: three plus-strand exons a gene.</summary>
+        public static string WriteExonDatabase(string folder)
         {
             string path = Path.Combine(folder, "exons.txt");
             StringBuilder sb = new StringBuilder();
@@ -76,7 +88,7 @@ namespace FusionAnalyser.Tests
                 for (int n = 1; n <= 3; n++)
                 {
                     int start = ExonStart(gene, n);
-                    sb.Append(string.Join("\t", Genes[gene].Item1, start.ToString(), (start + 49).ToString(), "+", gene, Exon(gene, n), frame) + "\n");
+                    sb.Append(string.Join("\t", Genes[gene].Item1, start.ToString(), (start + 49).ToString(), "+", gene, Exon(gene, n), Genes[gene].Item3) + "\n");
                 }
             }
             File.WriteAllText(path, sb.ToString());
@@ -89,16 +101,14 @@ namespace FusionAnalyser.Tests
             string project = Path.Combine(folder, "project");
             foreach (string category in Categories) { Directory.CreateDirectory(Path.Combine(project, category)); }
             StringBuilder same = new StringBuilder(), diff = new StringBuilder(), half = new StringBuilder();
-            for (int i = 1; i <= 3; i++)
-            {
-                same.Append(BridgePair("AB" + i, "GENEA", "GENEB", 60));
-                diff.Append(BridgePair("CD" + i, "GENEC", "GENED", 60));
-            }
-            same.Append(BridgePair("LOWMQ", "GENEA", "GENEB", 10));
-            half.Append(HalfMappedPair("HAB1", "GENEA", "GENEB", 20));
-            half.Append(HalfMappedPair("HAB2", "GENEA", "GENEB", 15));
-            half.Append(HalfMappedPair("HCD1", "GENEC", "GENED", 20));
-            half.Append(HalfMappedPair("HCD2", "GENEC", "GENED", 25));
+            for (int i = 1; i <= 3; i++) { same.Append(BridgePair("AB" + i, "GENEA", "+", "GENEB", "-", 60)); }
+            same.Append(BridgePair("LOWMQ", "GENEA", "+", "GENEB", "-", 10));
+            for (int i = 1; i <= 3; i++) { same.Append(BridgePair("BA" + i, "GENEB", "+", "GENEA", "-", 60)); }
+            for (int i = 1; i <= 3; i++) { diff.Append(BridgePair("CD" + i, "GENEC", "-", "GENED", "-", 60)); }
+            half.Append(HalfMappedPair("HAB1", "GENEA", "+", Junction("GENEA", "GENEB"), 20, true));
+            half.Append(HalfMappedPair("HAB2", "GENEA", "+", Junction("GENEA", "GENEB"), 15, true));
+            half.Append(HalfMappedPair("HCD1", "GENEC", "-", Junction("GENEC", "GENED"), 20, false));
+            half.Append(HalfMappedPair("HCD2", "GENEC", "-", Junction("GENEC", "GENED"), 25, false));
             File.WriteAllText(Path.Combine(project, "SAME_CHR_DIFF_GENES", "SAME_CHR_DIFF_GENES_EXONSdata"), same.ToString());
             File.WriteAllText(Path.Combine(project, "DIFF_CHR_DIFF_GENES", "DIFF_CHR_DIFF_GENES_EXONSdata"), diff.ToString());
             File.WriteAllText(Path.Combine(project, "HALF_MAPPED", "HALF_MAPPED_EXONSdata"), half.ToString());

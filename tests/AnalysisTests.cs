@@ -8,7 +8,7 @@ namespace FusionAnalyser.Tests
 {
     public class AnalysisTests
     {
-        static CircularDiagramInfo ReadDiagram(string path)
+        public static CircularDiagramInfo ReadDiagram(string path)
         {
             BinaryFormatter formatter = new BinaryFormatter();
             formatter.Binder = new GlobalFunc.BindChanger();
@@ -19,32 +19,31 @@ namespace FusionAnalyser.Tests
         }
 
         [Fact]
-        public void AnalyzeFiltersReadsAndBuildsBothFusions()
+        public void AnalyzeFiltersReadsAndBuildsTheFusions()
         {
             string output = AnalysisData.RunAnalysis();
 
             string sameChr = Path.Combine(output, "SAME_CHR_DIFF_GENES", "SAME_CHR_DIFF_GENES_EXONSdata_Filter_AP_MQ");
             string[] filtered = File.ReadAllLines(sameChr);
-            Assert.Equal(6, filtered.Length);
+            Assert.Equal(12, filtered.Length);
             Assert.DoesNotContain(filtered, line => line.StartsWith("LOWMQ"));
-            Assert.Equal(6, File.ReadAllLines(sameChr + "_N_RQ_T").Length);
+            Assert.Equal(filtered, File.ReadAllLines(sameChr + "_N_RQ_T"));
 
             string results = Path.Combine(output, "RESULTS");
             string[] sameJunctions = File.ReadAllLines(Path.Combine(results, "HALF_MAPPED_SAME_CHR_Junctions_Data"));
-            string[] headers = sameJunctions.Where(line => line.Contains("\tJunction")).ToArray();
-            Assert.Equal(2, headers.Length);
-            Assert.All(headers, header => Assert.Equal(new[] { "chr1", "GENEA", "chr1", "GENEB" }, header.Split('\t').Skip(1).Take(4)));
+            string[] headers = sameJunctions.Where(line => line.EndsWith("\tJunction")).ToArray();
+            Assert.Equal(new[] { "HAB1/1", "HAB2/1" }, headers.Select(header => header.Split('\t')[0]).OrderBy(name => name));
             string junction = AnalysisData.Exon("GENEA", 2).ToLower() + AnalysisData.Exon("GENEB", 2);
-            Assert.Equal(junction, headers[0].Split('\t')[5]);
+            Assert.All(headers, header => Assert.Equal(new[] { "chr1", "GENEA", "chr1", "GENEB", junction }, header.Split('\t').Skip(1).Take(5)));
             string[] diffJunctions = File.ReadAllLines(Path.Combine(results, "HALF_MAPPED_DIFF_CHR_Junctions_Data"));
-            Assert.Equal(2, diffJunctions.Count(line => line.Contains("\tGENEC\tchr3\tGENED\t")));
+            Assert.Equal(2, diffJunctions.Count(line => line.Contains("\tchr3\tGENED\tchr2\tGENEC\t")));
 
             CircularDiagramInfo same = ReadDiagram(Path.Combine(results, "DiagramInfoData", "GENEA#GENEB#1"));
-            CircularDiagramInfo diff = ReadDiagram(Path.Combine(results, "DiagramInfoData", "GENEC#GENED#1"));
-            Assert.Equal(new[] { "GENEA", "GENEB", "GENEC", "GENED" }, new[] { same.Gene1, same.Gene2, diff.Gene1, diff.Gene2 });
-            Assert.Equal(3 + 2, same.Coverage);
-            Assert.Equal(3 + 2, diff.Coverage);
-            Assert.Equal(2, same.ReadsData.Count(line => line.Split('\t')[13] == "Junction"));
+            CircularDiagramInfo reciprocal = ReadDiagram(Path.Combine(results, "DiagramInfoData", "GENEB#GENEA#1"));
+            CircularDiagramInfo diff = ReadDiagram(Path.Combine(results, "DiagramInfoData", "GENED#GENEC#1"));
+            Assert.Equal(new[] { "GENEA", "GENEB", "GENED", "GENEC" }, new[] { same.Gene1, same.Gene2, diff.Gene1, diff.Gene2 });
+            Assert.Equal(new[] { 3 + 2, 3, 3 + 2 }, new[] { same.Coverage, reciprocal.Coverage, diff.Coverage });
+            Assert.Equal(new[] { "Bridge", "Bridge", "Bridge", "Junction", "Junction" }, same.ReadsData.Select(line => line.Split('\t')[13]));
 
             string report = File.ReadAllText(Path.Combine(output, "Report_Settings"));
             Assert.Contains("Hits threshold: 3", report);
