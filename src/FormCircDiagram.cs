@@ -680,6 +680,7 @@ namespace FusionAnalyser
             chkCoverage.CheckedChanged += new EventHandler(chkCoverage_CheckedChanged);
             chkScore.CheckedChanged += new EventHandler(chkScore_CheckedChanged);
             thisContextMenu.Popup += new EventHandler(thisContextMenu_Popup);
+            txtAlphaMinimum.KeyPress += new KeyPressEventHandler(txtAlphaMinimum_KeyPress);
 
             txtCoverage.Enabled = false;
             txtScore.Enabled = false;

@@ -8,13 +8,14 @@ namespace FusionAnalyser.Tests
 {
     /// <summary>
     /// Writes a small project folder and exon database in the layout the main window reads, and
-    /// runs Analyze on them through the main window. The candidates it gives:
-    /// GENEA-GENEB on chr1: three bridge pairs, two half-mapped pairs across the junction of
-    /// exon 2 and exon 2, each read with one mismatch (score 0.950), in frame (GENEA's exons start
-    /// at phase 1), and one more pair with a mapping quality of 10 that the MQ filter drops;
-    /// GENEB-GENEA: three bridge pairs, its reciprocal;
-    /// GENED-GENEC across chr3 and chr2: three bridge pairs whose mates are both not "first"
-    /// (so the strand is not correct) and two half-mapped pairs across the junction.
+    /// runs Analyze on them through the main window. Every junction read carries one mismatch,
+    /// which gives it a score of 0.950. The candidates:
+    /// GENEA-GENEB on chr1: three bridge pairs and two half-mapped pairs across the junction of
+    /// exon 2 and exon 2, in frame (GENEA's exons start at phase 1); one more pair has a mapping
+    /// quality of 10, which the MQ filter drops.
+    /// GENEB-GENEA: three bridge pairs, its reciprocal.
+    /// GENED-GENEC across chr3 and chr2: three bridge pairs whose mates are both not "first", so
+    /// the strand is not correct, and two half-mapped pairs across the junction.
     /// </summary>
     public static class AnalysisData
     {
@@ -68,12 +69,12 @@ namespace FusionAnalyser.Tests
 
         /// <summary>
         /// A half-mapped pair: the unmapped mate carries the reverse complement of the junction's
-        /// read from offset on, with its base 30 changed when mismatch is set.
+        /// read from offset on, with its base 30 changed.
         /// </summary>
-        public static string HalfMappedPair(string name, string mappedGene, string mappedStrand, string junction, int offset, bool mismatch)
+        public static string HalfMappedPair(string name, string mappedGene, string mappedStrand, string junction, int offset)
         {
             char[] read = junction.Substring(offset, ReadLength).ToCharArray();
-            if (mismatch) { read[30] = read[30] == 'A' ? 'C' : 'A'; }
+            read[30] = read[30] == 'A' ? 'C' : 'A';
             return string.Join("\t", name + "/1", "*", "*", "0", "0", "*", GlobalFunc.ReverseComplement(new string(read)), "*", "*", "0", new string('I', ReadLength), "*")
                 + Environment.NewLine + Read(name + "/2", mappedGene, mappedStrand, 60);
         }
@@ -105,10 +106,10 @@ namespace FusionAnalyser.Tests
             same.Append(BridgePair("LOWMQ", "GENEA", "+", "GENEB", "-", 10));
             for (int i = 1; i <= 3; i++) { same.Append(BridgePair("BA" + i, "GENEB", "+", "GENEA", "-", 60)); }
             for (int i = 1; i <= 3; i++) { diff.Append(BridgePair("CD" + i, "GENEC", "-", "GENED", "-", 60)); }
-            half.Append(HalfMappedPair("HAB1", "GENEA", "+", Junction("GENEA", "GENEB"), 20, true));
-            half.Append(HalfMappedPair("HAB2", "GENEA", "+", Junction("GENEA", "GENEB"), 15, true));
-            half.Append(HalfMappedPair("HCD1", "GENEC", "-", Junction("GENEC", "GENED"), 20, false));
-            half.Append(HalfMappedPair("HCD2", "GENEC", "-", Junction("GENEC", "GENED"), 25, false));
+            half.Append(HalfMappedPair("HAB1", "GENEA", "+", Junction("GENEA", "GENEB"), 20));
+            half.Append(HalfMappedPair("HAB2", "GENEA", "+", Junction("GENEA", "GENEB"), 15));
+            half.Append(HalfMappedPair("HCD1", "GENEC", "-", Junction("GENEC", "GENED"), 20));
+            half.Append(HalfMappedPair("HCD2", "GENEC", "-", Junction("GENEC", "GENED"), 25));
             File.WriteAllText(Path.Combine(project, "SAME_CHR_DIFF_GENES", "SAME_CHR_DIFF_GENES_EXONSdata"), same.ToString());
             File.WriteAllText(Path.Combine(project, "DIFF_CHR_DIFF_GENES", "DIFF_CHR_DIFF_GENES_EXONSdata"), diff.ToString());
             File.WriteAllText(Path.Combine(project, "HALF_MAPPED", "HALF_MAPPED_EXONSdata"), half.ToString());
