@@ -243,6 +243,8 @@ namespace FusionAnalyser
                 iHALF_MAPPED_SAME_CHR_MismatchMalus = Convert.ToInt32(this.txtSAME_CHRMismatchMalus.Text, CultureInfo.InvariantCulture);
                 iHALF_MAPPED_SAME_CHR_MatchBonus = Convert.ToInt32(this.txtSAME_CHRMatchGain.Text, CultureInfo.InvariantCulture);
                 iHALF_MAPPED_SAME_CHR_StretchBonus = Convert.ToInt32(this.txtSAME_CHRContinuityGain.Text, CultureInfo.InvariantCulture);
+                dHALF_MAPPED_SAME_CHR_SplitFilter = Convert.ToDouble(this.txtSAME_CHR_SplitAlignFilter.Text, CultureInfo.InvariantCulture);
+                iHALF_MAPPED_SAME_CHR_SplitCount = Convert.ToInt32(this.txtSAME_CHR_SplitAlignCount.Text, CultureInfo.InvariantCulture);
             }
             if (radioSAME_CHR_No.Checked == true)
             {
@@ -257,6 +259,8 @@ namespace FusionAnalyser
                 iHALF_MAPPED_DIFF_CHR_MismatchMalus = Convert.ToInt32(this.txtDIFF_CHRMismatchMalus.Text, CultureInfo.InvariantCulture);
                 iHALF_MAPPED_DIFF_CHR_MatchBonus = Convert.ToInt32(this.txtDIFF_CHRMatchGain.Text, CultureInfo.InvariantCulture);
                 iHALF_MAPPED_DIFF_CHR_StretchBonus = Convert.ToInt32(this.txtDIFF_CHRContinuityGain.Text, CultureInfo.InvariantCulture);
+                dHALF_MAPPED_DIFF_CHR_SplitFilter = Convert.ToDouble(this.txtDIFF_CHR_SplitAlignFilter.Text, CultureInfo.InvariantCulture);
+                iHALF_MAPPED_DIFF_CHR_SplitCount = Convert.ToInt32(this.txtDIFF_CHR_SplitAlignCount.Text, CultureInfo.InvariantCulture);
             }
             if (radioDIFF_CHR_No.Checked == true)
             {
@@ -600,8 +604,7 @@ namespace FusionAnalyser
             this.txtSAME_CHRMatchGain.Text = iHALF_MAPPED_SAME_CHR_MatchBonus.ToString(CultureInfo.InvariantCulture);
             this.txtSAME_CHRContinuityGain.Text = iHALF_MAPPED_SAME_CHR_StretchBonus.ToString(CultureInfo.InvariantCulture);
             // No format string here, so 0.8 is shown as "0.8", unlike the "0.00" used for the
-            // alignment thresholds; btnOK_Click never reads these split boxes back, so their
-            // fields keep their defaults.
+            // alignment thresholds.
             this.txtSAME_CHR_SplitAlignFilter.Text = dHALF_MAPPED_SAME_CHR_SplitFilter.ToString(CultureInfo.InvariantCulture);
             this.txtSAME_CHR_SplitAlignCount.Text = iHALF_MAPPED_SAME_CHR_SplitCount.ToString(CultureInfo.InvariantCulture);
 
@@ -657,10 +660,8 @@ namespace FusionAnalyser
             // **************************************************************************************
             // ---> GROUP 6
             this.groupBox6.Enabled = true;
-            // The circular diagram pair is always reset to Yes here, whatever
-            // isShowCircularDiagram holds, so a previously stored No is not shown on reopening.
-            this.radioShowCircularDiagram_Yes.Checked = true;
-            this.radioShowCircularDiagram_No.Checked = false;
+            this.radioShowCircularDiagram_Yes.Checked = isShowCircularDiagram;
+            this.radioShowCircularDiagram_No.Checked = !isShowCircularDiagram;
             // The "0" format rounds to a whole number, so a thickness of 8.6 is shown as "9" and
             // is stored as 9 if OK is pressed with Yes selected.
             txtArcThickness.Text = fMaxThickness.ToString("0", CultureInfo.InvariantCulture);
