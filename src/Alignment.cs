@@ -108,7 +108,7 @@ public class Alignment
                 iDisplacementTwo = m_MyMatrix[i, j - 1].Value + IndelMalus;
                 
                 // We acknowledge the nucleotides base
-                if (SequenceOne.Substring(i - 1, 1) == SequenceTwo.Substring(j - 1, 1))
+                if (m_sSequenceOne.Substring(i - 1, 1) == m_sSequenceTwo.Substring(j - 1, 1))
                 {
                     iScore = MatchBonus;
 

@@ -101,7 +101,7 @@ namespace FusionAnalyser
 
 
                 // The exon database must be loaded before the junction builders run, because they
-                // receive Chrs. This call adds genes to the lists made in
+                // receive Chrs. This call empties and refills the lists made in
                 // FormmRNAseqFiltering_Load. That handler must therefore have run before this
                 // point, or Chrs holds null entries.
                 LoadExons(sExonDBPath);
@@ -1694,6 +1694,9 @@ namespace FusionAnalyser
             List<int> lstEndsExons = new List<int>();
             List<string> lstSeqExons = new List<string>();
             List<string> lstFrameExons = new List<string>();
+
+            // A later Analyze loads the database again, so the genes of the earlier load go first.
+            foreach (List<GlobalFunc.Gene> Chr_Genes in Chrs) { Chr_Genes.Clear(); }
 
             using (StreamReader data_file = new StreamReader(ExonsDBPath))
             {

@@ -2165,7 +2165,7 @@ namespace FusionAnalyser
                                 string sDownstreamExonsJoined = "";
                                 for (int iCont = 0; iCont < UpstreamExonsSplit.Count; iCont++)
                                 {
-                                    if (sUpstreamExonsJoined == "") { sUpstreamExonsJoined = UpstreamExonsSplit[iCont]; }
+                                    if (iCont == 0) { sUpstreamExonsJoined = UpstreamExonsSplit[iCont]; }
                                     else
                                     {
                                         sUpstreamExonsJoined = sUpstreamExonsJoined + "/" + UpstreamExonsSplit[iCont];
@@ -2174,7 +2174,7 @@ namespace FusionAnalyser
                                 }
                                 for (int iCont = 0; iCont < DownstreamExonsSplit.Count; iCont++)
                                 {
-                                    if (sDownstreamExonsJoined == "") { sDownstreamExonsJoined = DownstreamExonsSplit[iCont]; }
+                                    if (iCont == 0) { sDownstreamExonsJoined = DownstreamExonsSplit[iCont]; }
                                     else
                                     {
                                         sDownstreamExonsJoined = sDownstreamExonsJoined + "/" + DownstreamExonsSplit[iCont];
@@ -2370,27 +2370,34 @@ namespace FusionAnalyser
                                     {
                                         FusionData_temp = (FusionData)formatter2.Deserialize(stream);
                                     }
-                                    // An alternative hit swaps the two genes and chromosomes,
-                                    // swaps slot 0 with the Alternative* sequences, and sets both
-                                    // flags true.
+                                    // The first alternative hit swaps the two genes and
+                                    // chromosomes, swaps slot 0 with the Alternative* sequences,
+                                    // and sets both flags true; a candidate that an earlier hit
+                                    // swapped keeps its order. Slot 0 then holds the junction
+                                    // exons.
                                     if (isAlternativeJunction == true)
                                     {
-                                        FusionData switchingCharacter = FusionData_temp;
-                                        string auxialiaryString = FusionData_temp.Chromosome1;
-                                        switchingCharacter.Chromosome1 = FusionData_temp.Chromosome2;
-                                        switchingCharacter.Chromosome2 = auxialiaryString;
-                                        auxialiaryString = FusionData_temp.Gene1;
-                                        switchingCharacter.Gene1 = FusionData_temp.Gene2;
-                                        switchingCharacter.Gene2 = auxialiaryString;
-                                        auxialiaryString = FusionData_temp.ExonsUpstream[0];
-                                        switchingCharacter.ExonsUpstream[0] = FusionData_temp.AlternativeExonUpstream;
-                                        switchingCharacter.AlternativeExonUpstream = auxialiaryString;
-                                        auxialiaryString = FusionData_temp.ExonsDownstream[0];
-                                        switchingCharacter.ExonsDownstream[0] = FusionData_temp.AlternativeExonDownstream;
-                                        switchingCharacter.AlternativeExonDownstream = auxialiaryString;
-                                        switchingCharacter.isGene1First = true;
-                                        switchingCharacter.isGene2First = true;
-                                        FusionData_temp = switchingCharacter;
+                                        if (FusionData_temp.Gene1 == listSerializationReport[iCiclo][2])
+                                        {
+                                            FusionData switchingCharacter = FusionData_temp;
+                                            string auxialiaryString = FusionData_temp.Chromosome1;
+                                            switchingCharacter.Chromosome1 = FusionData_temp.Chromosome2;
+                                            switchingCharacter.Chromosome2 = auxialiaryString;
+                                            auxialiaryString = FusionData_temp.Gene1;
+                                            switchingCharacter.Gene1 = FusionData_temp.Gene2;
+                                            switchingCharacter.Gene2 = auxialiaryString;
+                                            auxialiaryString = FusionData_temp.ExonsUpstream[0];
+                                            switchingCharacter.ExonsUpstream[0] = FusionData_temp.AlternativeExonUpstream;
+                                            switchingCharacter.AlternativeExonUpstream = auxialiaryString;
+                                            auxialiaryString = FusionData_temp.ExonsDownstream[0];
+                                            switchingCharacter.ExonsDownstream[0] = FusionData_temp.AlternativeExonDownstream;
+                                            switchingCharacter.AlternativeExonDownstream = auxialiaryString;
+                                            switchingCharacter.isGene1First = true;
+                                            switchingCharacter.isGene2First = true;
+                                            FusionData_temp = switchingCharacter;
+                                        }
+                                        FusionData_temp.UpstreamJunctionExon = FusionData_temp.ExonsUpstream[0];
+                                        FusionData_temp.DownstreamJunctionExon = FusionData_temp.ExonsDownstream[0];
                                     }
                                     else
                                     {
@@ -2408,17 +2415,20 @@ namespace FusionAnalyser
                                     FusionData_temp.AlignmentScores.Add(dMaxReadScore);
                                     FusionData_temp.JunctionAlignments.Add(bestAlignment);
 
-                                    // IsStopped is checked before writing, so that after one
-                                    // iteration has called Stop the remaining iterations skip
-                                    // their write.
-                                    if (!loopState.IsStopped)
+                                    // IsStopped is checked before writing, under one lock with
+                                    // the write and Stop, so that after one iteration has called
+                                    // Stop the remaining iterations skip their write.
+                                    lock (listSerializationReport)
                                     {
-                                        IFormatter formatter3 = new BinaryFormatter();
-                                        using (Stream stream = new FileStream(FusionDataSerialized, FileMode.Open, FileAccess.ReadWrite, FileShare.Read))
+                                        if (!loopState.IsStopped)
                                         {
-                                            formatter3.Serialize(stream, FusionData_temp);
+                                            IFormatter formatter3 = new BinaryFormatter();
+                                            using (Stream stream = new FileStream(FusionDataSerialized, FileMode.Open, FileAccess.ReadWrite, FileShare.Read))
+                                            {
+                                                formatter3.Serialize(stream, FusionData_temp);
+                                            }
+                                            loopState.Stop();
                                         }
-                                        loopState.Stop();
                                     }
                                 }
                             }
@@ -2538,8 +2548,8 @@ namespace FusionAnalyser
                             sDownstreamFrameType == "NoFrame" ||
                             sDownstreamFrameType == "3'")
                         { sJunctionInFrame = "JunctionInFrame_No"; }
-
-                        if (sUpstreamFrameType == "Full")
+                        // Otherwise the phase decides.
+                        else if (sUpstreamFrameType == "Full")
                         {
                             // The phase after the upstream exon is (start + length) mod 3. For
                             // example, start 1 and length 110 give 111 % 3 = 0. That is in frame
@@ -2555,8 +2565,7 @@ namespace FusionAnalyser
                             else
                             { sJunctionInFrame = "JunctionInFrame_No"; }
                         }
-
-                        if (sUpstreamFrameType == "3'")
+                        else if (sUpstreamFrameType == "3'")
                         {
                             // A "3'" upstream type subtracts its offset before taking the phase,
                             // so the trailing untranslated bases do not count.
@@ -2591,7 +2600,7 @@ namespace FusionAnalyser
                             // last candidate is written without one.
                             if (iCont < listSerializationReport.Count - 1)
                             { JunctionsWriter.Write(Environment.NewLine); }
-                            else if (iCont1 < thisFusionData.JunctionReads.Count - 1)
+                            else if (iCont1 + 2 < thisFusionData.JunctionReads.Count - 1)
                             { JunctionsWriter.Write(Environment.NewLine); }
 
                         }

@@ -17,6 +17,8 @@ namespace FusionAnalyser.Tests
             Assert.Equal(new[] { "ACGTT", "||*||", "ACCTT" }, Align("ACGTT", "ACCTT").GetAlignment().Skip(1));
             // sequence two's overhang past the end point is not shown
             Assert.Equal(new[] { "ACGT", "||||", "ACGT" }, Align("ACGT", "ACGTTT").GetAlignment().Skip(1));
+            // letter case does not matter
+            Assert.Equal(new[] { "AACGT", " ||||", "_ACGT" }, Align("aacgt", "ACGT").GetAlignment().Skip(1));
         }
 
         [Fact]

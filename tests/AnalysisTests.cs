@@ -48,5 +48,17 @@ namespace FusionAnalyser.Tests
             string report = File.ReadAllText(Path.Combine(output, "Report_Settings"));
             Assert.Contains("Hits threshold: 3", report);
         }
+
+        [Fact]
+        public void AnalyzingAgainLoadsTheExonDatabaseOnce()
+        {
+            string folder = AnalysisData.NewFolder();
+            using (FormmRNAseqFiltering main = AnalysisData.RunAnalysis(AnalysisData.WriteProject(folder), AnalysisData.WriteExonDatabase(folder), Path.Combine(folder, "output")))
+            {
+                AnalysisData.SetField(main, "sOutputFolder", Path.Combine(folder, "again"));
+                ((System.Windows.Forms.Button)AnalysisData.GetField(main, "button1")).PerformClick();
+                Assert.Equal(new[] { "GENEA", "GENEB" }, main.Chrs[1].Select(gene => gene.GeneName));
+            }
+        }
     }
 }
