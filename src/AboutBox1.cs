@@ -15,7 +15,8 @@ namespace FusionAnalyser
 
         private void AboutBox1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The callers keep one instance and show it again, so closing only hides it.
+            // The callers keep one instance and show it again, so the user's close only hides it.
+            if (e.CloseReason != CloseReason.UserClosing) { return; }
             e.Cancel = true;
             this.Hide();
         }

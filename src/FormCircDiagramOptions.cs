@@ -24,7 +24,9 @@ namespace FusionAnalyser
 
         private void FormCircDiagramOptions_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The results viewer keeps this instance and reads its fields, so closing only hides it.
+            // The results viewer keeps this instance and reads its fields, so the user's close only
+            // hides it.
+            if (e.CloseReason != CloseReason.UserClosing) { return; }
             e.Cancel = true;
             this.Hide();
         }

@@ -13,7 +13,8 @@ namespace FusionAnalyser
         private void FormShowReadsData_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The results viewer keeps one instance for the reads of a row and shows it again, so
-            // closing only hides it.
+            // the user's close only hides it.
+            if (e.CloseReason != CloseReason.UserClosing) { return; }
             e.Cancel = true;
             this.Hide();
         }

@@ -130,9 +130,10 @@ namespace FusionAnalyser
 
         private void FormmRNAseqOptions_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling the close and hiding instead keeps this instance and its public settings
-            // alive between openings; the caller must dispose it explicitly, since the close
-            // button never destroys it.
+            // Cancelling the user's close and hiding instead keeps this instance and its public
+            // settings alive between openings; the caller must dispose it explicitly, since the
+            // close button never destroys it. The application's exit or a shutdown still closes it.
+            if (e.CloseReason != CloseReason.UserClosing) { return; }
             e.Cancel = true; 
             this.Hide();
         }
@@ -147,12 +148,31 @@ namespace FusionAnalyser
         /// <summary>
         /// Each field is written back only when its Yes radio is checked; with No, only the flag
         /// changes and the previous numeric value is kept for the next time the filter is switched
-        /// on. The Convert calls throw FormatException on empty or non-numeric text, and since
-        /// nothing catches them, fields already assigned above the failing box stay changed while
-        /// the rest do not.
+        /// on. While an enabled box holds no number of its kind nothing is stored, and the form
+        /// stays open, as it does for a missing a-priori file.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
+            int iNumber;
+            double dNumber;
+            bool isNumberMissing = false;
+            foreach (TextBox thisBox in new TextBox[] { txtMQualityThreshold, txtNTthreshold, txtHitsThreshold, txtRQthresholdQuality, txtRQthresholdBases,
+                txtHomologyIndelMalus, txtHomologyMismatchMalus, txtHomologyMatchGain, txtHomologyContinuityGain,
+                txtSAME_CHRIndelMalus, txtSAME_CHRMismatchMalus, txtSAME_CHRMatchGain, txtSAME_CHRContinuityGain, txtSAME_CHR_SplitAlignCount,
+                txtDIFF_CHRIndelMalus, txtDIFF_CHRMismatchMalus, txtDIFF_CHRMatchGain, txtDIFF_CHRContinuityGain, txtDIFF_CHR_SplitAlignCount, txtJPMdepth })
+            {
+                if (thisBox.Enabled && !int.TryParse(thisBox.Text, NumberStyles.Integer, CultureInfo.InvariantCulture, out iNumber)) { isNumberMissing = true; }
+            }
+            foreach (TextBox thisBox in new TextBox[] { txtHomologyThreshold, txtSAME_CHR_filter, txtSAME_CHR_SplitAlignFilter, txtDIFF_CHR_filter, txtDIFF_CHR_SplitAlignFilter, txtArcThickness })
+            {
+                if (thisBox.Enabled && !double.TryParse(thisBox.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dNumber)) { isNumberMissing = true; }
+            }
+            if (isNumberMissing)
+            {
+                MessageBox.Show("Please, enter a valid number in every active box!", "Number format error!", System.Windows.Forms.MessageBoxButtons.OK);
+                return;
+            }
+
             if (radioMQualityYes.Checked == true)
             {
                 MQuality_ThresholdFilter = Convert.ToInt32(this.txtMQualityThreshold.Text, CultureInfo.InvariantCulture);
@@ -269,15 +289,15 @@ namespace FusionAnalyser
 
             if (radioAprioriYes.Checked == true)
             {
-                isA_PRIORI = true;
-                // Returning here leaves the form open and skips every assignment below, but
-                // isA_PRIORI has already been set to true.
+                // Returning here leaves the form open and skips every assignment below, and
+                // isA_PRIORI keeps its stored value.
                 if (listApriori.Count == 0)
                 {
                     MessageBox.Show("Please, select a valid A priori list file!", "A priori list file error!", System.Windows.Forms.MessageBoxButtons.OK);
 
                     return;
                 }
+                isA_PRIORI = true;
             }
             else
             {
@@ -680,12 +700,12 @@ namespace FusionAnalyser
 
                 string[] line;
 
-                // Every line, blank ones included, is split on tabs and appended. The list is not
-                // cleared first, so loading a second file adds its rows after those of the earlier
-                // one.
+                // Every line, blank ones included, is split on tabs and appended. The rows of an
+                // earlier file are dropped first.
                 using (StreamReader sr = new StreamReader(sAprioriPath))
                 {
                     lblApriori.Text = sAprioriPath;
+                    listApriori.Clear();
 
                     while (!sr.EndOfStream)
                     {
@@ -726,26 +746,15 @@ namespace FusionAnalyser
         }
 
         /// <summary>
-        /// These two handlers change isHLAFilter immediately, before OK is pressed, so the flag can
-        /// change even when the dialog is cancelled. When the pair switches, both handlers fire,
-        /// and whichever runs last decides the value; both agree with the Yes radio's state.
+        /// These two handlers leave isHLAFilter alone: btnOK_Click stores the pair's choice, so a
+        /// switch that is cancelled changes nothing.
         /// </summary>
         private void radioHLAYes_CheckedChanged(object sender, EventArgs e)
         {
-            if (radioHLAYes.Checked == true)
-            {
-                isHLAFilter = true;
-            }
-            else isHLAFilter = false;
         }
 
         private void radioHLANo_CheckedChanged(object sender, EventArgs e)
         {
-            if (radioHLANo.Checked == true)
-            {
-                isHLAFilter = false;
-            }
-            else isHLAFilter = true;
         }
     }
 }

@@ -48,6 +48,18 @@ namespace FusionAnalyser.Tests
         }
 
         [Fact]
+        public void CancelDiscardsAnHlaSwitch()
+        {
+            using (FormmRNAseqOptions options = new FormmRNAseqOptions("FormmRNAseq"))
+            {
+                options.Show();
+                Control<RadioButton>(options, "radioHLANo").Checked = true;
+                Press(options, "button2");
+                Assert.True(options.isHLAFilter);
+            }
+        }
+
+        [Fact]
         public void SplitBoxesReachTheirFields()
         {
             using (FormmRNAseqOptions options = new FormmRNAseqOptions("FormmRNAseqFiltering"))
