@@ -88,6 +88,8 @@ namespace FusionAnalyser
 
         private Pen thisPen = new Pen(Color.Red, 2);
         private Point[] aPoints = new Point[3];
+        //  one generator for every curve: generators made in quick succession repeat their values
+        private Random oRandom = new Random();
 
         private List<FormmRNAseq.CircularDiagramInfo> listDiagramInfo = new List<FormmRNAseq.CircularDiagramInfo>();
         private List<RearrangementInfo> listRearrangementData = new List<RearrangementInfo>();
@@ -954,7 +956,7 @@ namespace FusionAnalyser
                     {
                         string[] ReadLine = thisRearrangementRow.DiagramInfo.ReadsData[i].Split('\t');
 
-                        if (ReadLine.GetUpperBound(0) < 16)
+                        if (ReadLine.GetUpperBound(0) < 34)
                         {
                             chkCondenseIdenticalReads.Checked = false;
                             chkCondenseIdenticalReads.Enabled = false;
@@ -1268,6 +1270,7 @@ namespace FusionAnalyser
             int iAlpha = 0;
             Color thisColor = new Color();
 
+            Bitmap bmpShown = bmpPbox;
             bmpPbox = (Bitmap)bmpCleanDiagram.Clone();
             using (Graphics g = Graphics.FromImage(bmpPbox))
             {
@@ -1333,6 +1336,7 @@ namespace FusionAnalyser
                     {
                         g.DrawCurve(thisPen, aTPoints, 0, 2);
                     }
+                    thisPen.Dispose();
 
                     iIdx++;
                 }
@@ -1374,12 +1378,14 @@ namespace FusionAnalyser
                             {
                                 g.DrawCurve(thisPen, aTPoints, 0, 2);
                             }
+                            thisPen.Dispose();
                         }
                     }
                     iIdx++;
                 }
             }
             pBox1.Image = bmpPbox;
+            bmpShown.Dispose();
             pBox1.Refresh();
         }
 
@@ -1396,8 +1402,6 @@ namespace FusionAnalyser
             int iStartY = iYCenter + Convert.ToInt32(Math.Sin(StartAngle - Math.PI / 2.0) * dRay);
             int iEndX = iXCenter + Convert.ToInt32(Math.Cos(EndAngle - Math.PI / 2.0) * dRay);
             int iEndY = iYCenter + Convert.ToInt32(Math.Sin(EndAngle - Math.PI / 2.0) * dRay);
-
-            Random oRandom = new Random();
 
             aPoints[0].X = iStartX;
             aPoints[0].Y = iStartY;
@@ -1495,9 +1499,8 @@ namespace FusionAnalyser
 
                 default:
                     // only numbered chromosomes besides X and Y are placed on the diagram
-                    if (Chromosome.ToUpper().Substring(0, 3) == "CHR")
+                    if (Chromosome.ToUpper().Substring(0, 3) == "CHR" && int.TryParse(Chromosome.Substring(3, Chromosome.Length - 3), NumberStyles.Integer, CultureInfo.InvariantCulture, out Chr))
                     {
-                        Chr = Convert.ToInt32(Chromosome.Substring(3, Chromosome.Length - 3));
                         for (int i = 1; i <= (Chr - 1); i++) // add the length of every preceding chromosome with its spacer
                         {
                             X = X + Convert.ToDouble(aChrArray[i] + Spacer);
@@ -1562,6 +1565,7 @@ namespace FusionAnalyser
                 for (int i = 0; i <= listTempDiagramInfo2.Count - 2; i += 2)
                 {
                     ReadsCount = 0;
+                    listTempDiagramInfo1 = new List<string>();
                     GeneDiagramStart = listTempDiagramInfo2[i];
                     GeneDiagramEnd = listTempDiagramInfo2[i + 1];
 

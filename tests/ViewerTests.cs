@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Xunit;
 
@@ -129,6 +130,23 @@ namespace FusionAnalyser.Tests
                 Assert.Empty(Rows(viewer));
                 Call(viewer, "GenerateFusionsOutput", new object[] { DiagramFiles });
                 Assert.Equal(new[] { "7.5", "36" }, new[] { Rows(viewer)["GENED-GENEC"][6], Rows(viewer)["GENEB-GENEA"][6] });
+            }
+        }
+
+        [Fact]
+        public void AFusionOnAChromosomeWithoutANumberLoadsWithTheOthers()
+        {
+            FormmRNAseq.CircularDiagramInfo info = AnalysisTests.ReadDiagram(DiagramFiles.Single(file => file.EndsWith("GENED#GENEC#1")));
+            info.Chromosome1 = "chrM";
+            info.Gene1 = "GENEM";
+            string path = Path.Combine(AnalysisData.NewFolder(), "GENEM#GENEC#1");
+            using (Stream stream = File.Create(path)) { new BinaryFormatter().Serialize(stream, info); }
+            using (FormCircDiagram viewer = new FormCircDiagram(8))
+            {
+                viewer.Show();
+                Call(viewer, "GenerateFusionsOutput", new object[] { DiagramFiles.Concat(new[] { path }).ToArray() });
+                Assert.Equal(new[] { "GENEA-GENEB", "GENEB-GENEA", "GENED-GENEC", "GENEM-GENEC" }, Rows(viewer).Keys.OrderBy(genes => genes));
+                Assert.Equal("chrM", Rows(viewer)["GENEM-GENEC"][1]);
             }
         }
 
