@@ -638,10 +638,10 @@ namespace FusionAnalyser
 
         private void FormCircDiagram_Layout(object sender, LayoutEventArgs e)
         {
-            int borderW = (int)this.Height - (int)ClientSize.Height;
+            int borderW = this.Height - ClientSize.Height;
             dataGridView1.SuspendLayout();
             dataGridView1.Left = pBox1.Right + 5;
-            dataGridView1.Top = (int)borderW;
+            dataGridView1.Top = borderW;
             dataGridView1.Height = pBox1.Height - grpFilter.Height - 10;
             dataGridView1.Width = ClientSize.Width - dataGridView1.Left - 10;
             dataGridView1.ResumeLayout();
@@ -1686,9 +1686,9 @@ namespace FusionAnalyser
         {
             Cursor = Cursors.WaitCursor;
 
-            int iXBorder = (int)SystemInformation.FrameBorderSize.Width;
-            int iYBorder = (int)SystemInformation.FrameBorderSize.Height;
-            int iTBorder = (int)SystemInformation.CaptionHeight;
+            int iXBorder = SystemInformation.FrameBorderSize.Width;
+            int iYBorder = SystemInformation.FrameBorderSize.Height;
+            int iTBorder = SystemInformation.CaptionHeight;
 
             dataGridView1.Left = pBox1.Right + 5;
             dataGridView1.Top = iTBorder + iYBorder;

@@ -2637,7 +2637,7 @@ namespace FusionAnalyser
             finally
             {
                 if (JunctionsWriter != null)
-                    ((IDisposable)JunctionsWriter).Dispose();
+                    JunctionsWriter.Dispose();
             }
 
 
