@@ -120,7 +120,7 @@ namespace FusionAnalyser
                 ReportInTxt("");
                 // ApplyFilters must run before either junction step. It sets
                 // sHALF_MAPPED_EXONS_FILTERED and the two *_EXONS_H fields that those steps read.
-                ApplyFilters(SAME_CHR_UNKNOWN_EXON_OUT, SAME_CHR_UNKNOWN_EXON_EXONSdata, DIFF_CHR_DIFF_GENES_OUT, DIFF_CHR_DIFF_GENES_EXONSdata, DIFF_CHR_UNKNOWN_EXON_OUT, DIFF_CHR_UNKNOWN_EXON_EXONSdata, HALF_MAPPED_OUT, HALF_MAPPED_EXONSdata, SAME_CHR_DIFF_GENES_OUT, SAME_CHR_DIFF_GENES_EXONSdata, SAME_CHR_SAME_GENE_OUT, SAME_CHR_SAME_GENE_EXONSdata);   //FATTO
+                ApplyFilters(SAME_CHR_UNKNOWN_EXON_OUT, SAME_CHR_UNKNOWN_EXON_EXONSdata, DIFF_CHR_DIFF_GENES_OUT, DIFF_CHR_DIFF_GENES_EXONSdata, DIFF_CHR_UNKNOWN_EXON_OUT, DIFF_CHR_UNKNOWN_EXON_EXONSdata, HALF_MAPPED_OUT, HALF_MAPPED_EXONSdata, SAME_CHR_DIFF_GENES_OUT, SAME_CHR_DIFF_GENES_EXONSdata, SAME_CHR_SAME_GENE_OUT, SAME_CHR_SAME_GENE_EXONSdata);
                 ReportInTxt("Filters applied!");
                 ReportInTxt("FILTERING ENDED AT: " + System.DateTime.Now.Day.ToString() + "/" + System.DateTime.Now.Month.ToString() + "/" + System.DateTime.Now.Year.ToString() + " " + System.DateTime.Now.Hour.ToString() + ":" + System.DateTime.Now.Minute.ToString() + " " + System.DateTime.Now.Second.ToString() + "''");
                 ReportInTxt("");
@@ -140,7 +140,7 @@ namespace FusionAnalyser
                         sSAME_CHR_DIFF_GENES_EXONS_H, frm_mRNAseqOptions.dHALF_MAPPED_SAME_CHR_AlignmentFilter, frm_mRNAseqOptions.iHALF_MAPPED_SAME_CHR_IndelMalus,
                         frm_mRNAseqOptions.iHALF_MAPPED_SAME_CHR_MismatchMalus, frm_mRNAseqOptions.iHALF_MAPPED_SAME_CHR_MatchBonus, frm_mRNAseqOptions.iHALF_MAPPED_SAME_CHR_StretchBonus,
                         frm_mRNAseqOptions.dHALF_MAPPED_SAME_CHR_SplitFilter, frm_mRNAseqOptions.iHALF_MAPPED_SAME_CHR_SplitCount, frm_mRNAseqOptions.isJPMactive, frm_mRNAseqOptions.JPMdepth,
-                        sOutputFolder, Chrs);    //FATTO
+                        sOutputFolder, Chrs);
                     ReportInTxt("Intrachromosomal junctions generated successfully!");
 
                     string Start_Time6 = "INTRACHROMOSOMAL JUNCTIONS PROCESSING ENDED AT: " + System.DateTime.Now.Day.ToString() + "/" + System.DateTime.Now.Month.ToString() + "/" + System.DateTime.Now.Year.ToString() + " " + System.DateTime.Now.Hour.ToString() + ":" + System.DateTime.Now.Minute.ToString() + " " + System.DateTime.Now.Second.ToString() + "''";
@@ -163,7 +163,7 @@ namespace FusionAnalyser
                         sDIFF_CHR_DIFF_GENES_EXONS_H, frm_mRNAseqOptions.dHALF_MAPPED_DIFF_CHR_AlignmentFilter, frm_mRNAseqOptions.iHALF_MAPPED_DIFF_CHR_IndelMalus,
                         frm_mRNAseqOptions.iHALF_MAPPED_DIFF_CHR_MismatchMalus, frm_mRNAseqOptions.iHALF_MAPPED_DIFF_CHR_MatchBonus, frm_mRNAseqOptions.iHALF_MAPPED_DIFF_CHR_StretchBonus,
                         frm_mRNAseqOptions.dHALF_MAPPED_DIFF_CHR_SplitFilter, frm_mRNAseqOptions.iHALF_MAPPED_DIFF_CHR_SplitCount, frm_mRNAseqOptions.isJPMactive, frm_mRNAseqOptions.JPMdepth,
-                        sOutputFolder, Chrs);   //FATTO
+                        sOutputFolder, Chrs);
                     ReportInTxt("Extrachromosomal junctions generated successfully!");
 
                     string Start_Time7 = "EXTRACHROMOSOMAL JUNCTIONS PROCESSING ENDED AT: " + System.DateTime.Now.Day.ToString() + "/" + System.DateTime.Now.Month.ToString() + "/" + System.DateTime.Now.Year.ToString() + " " + System.DateTime.Now.Hour.ToString() + ":" + System.DateTime.Now.Minute.ToString() + " " + System.DateTime.Now.Second.ToString() + "''";
@@ -180,7 +180,7 @@ namespace FusionAnalyser
                 ReportInTxt("Generating Report file...");
                 // The settings report is written after all processing, so it records the options
                 // as they were at the end of the run.
-                GenerateReportFile();   //FATTO
+                GenerateReportFile();
                 ReportInTxt("");
 
                 //MODULO DI REPORT - REPORT MODULE
@@ -196,7 +196,7 @@ namespace FusionAnalyser
                     // written under that folder. The memory-sparing flag is passed through to the
                     // diagram.
                     frmCircDiagram = new FormCircDiagram(frm_mRNAseqOptions.fMaxThickness, frm_mRNAseqOptions.isMemorySparing, sOutputFolder);
-                    frmCircDiagram.Show();     //FATTO
+                    frmCircDiagram.Show();
                 }
 
             }
@@ -375,7 +375,7 @@ namespace FusionAnalyser
                 DIFF_CHR_UNKNOWN_EXON_f = DIFF_CHR_UNKNOWN_EXON_EXONSdata;
                 HALF_MAPPED_f = HALF_MAPPED_EXONSdata;
 
-                //APPLICAZIONE FILTRO A-PRIORI - APPLICATION OF A-PRIORI FILTER  //FATTO
+                //APPLICAZIONE FILTRO A-PRIORI - APPLICATION OF A-PRIORI FILTER
                 if (frm_mRNAseqOptions.isDIFF_CHR_DIFF_GENES == true)
                 {
                     // The output file names add a suffix for every stage, whether or not the
@@ -427,7 +427,7 @@ namespace FusionAnalyser
                 if (frm_mRNAseqOptions.isSAME_CHR_UNK_EXON == true)
                 {
                     SAME_CHR_UNKNOWN_EXON_mq = Path.Combine(SAME_CHR_UNKNOWN_EXON_EXONSdata_path, "SAME_CHR_UNKNOWN_EXON_EXONSdata_Filter_AP_MQ");
-                    GlobalFunc.MQFilter(SAME_CHR_UNKNOWN_EXON_f, SAME_CHR_UNKNOWN_EXON_mq, frm_mRNAseqOptions.MQuality_ThresholdFilter);   //FATTO
+                    GlobalFunc.MQFilter(SAME_CHR_UNKNOWN_EXON_f, SAME_CHR_UNKNOWN_EXON_mq, frm_mRNAseqOptions.MQuality_ThresholdFilter);
                 }
                 else
                 {
@@ -437,7 +437,7 @@ namespace FusionAnalyser
                 if (frm_mRNAseqOptions.isDIFF_CHR_UNK_EXON == true)
                 {
                     DIFF_CHR_UNKNOWN_EXON_mq = Path.Combine(DIFF_CHR_UNKNOWN_EXON_EXONSdata_path, "DIFF_CHR_UNKNOWN_EXON_EXONSdata_Filter_AP_MQ");
-                    GlobalFunc.MQFilter(DIFF_CHR_UNKNOWN_EXON_f, DIFF_CHR_UNKNOWN_EXON_mq, frm_mRNAseqOptions.MQuality_ThresholdFilter);   //FATTO
+                    GlobalFunc.MQFilter(DIFF_CHR_UNKNOWN_EXON_f, DIFF_CHR_UNKNOWN_EXON_mq, frm_mRNAseqOptions.MQuality_ThresholdFilter);
                 }
                 else
                 {
@@ -449,7 +449,7 @@ namespace FusionAnalyser
                     HALF_MAPPED_mq = Path.Combine(HALF_MAPPED_EXONSdata_path, "HALF_MAPPED_EXONSdata_Filter_AP_MQ");
                     // Half-mapped data has its own mapping-quality routine. The other five
                     // categories share MQFilter.
-                    GlobalFunc.MQHalfMappedFilter(HALF_MAPPED_f, HALF_MAPPED_mq, frm_mRNAseqOptions.MQuality_ThresholdFilter);   //FATTO
+                    GlobalFunc.MQHalfMappedFilter(HALF_MAPPED_f, HALF_MAPPED_mq, frm_mRNAseqOptions.MQuality_ThresholdFilter);
                 }
                 else
                 {
@@ -459,7 +459,7 @@ namespace FusionAnalyser
                 if (frm_mRNAseqOptions.isDIFF_CHR_DIFF_GENES == true)
                 {
                     DIFF_CHR_DIFF_GENES_mq = Path.Combine(DIFF_CHR_DIFF_GENES_EXONSdata_path, "DIFF_CHR_DIFF_GENES_EXONSdata_Filter_AP_MQ");
-                    GlobalFunc.MQFilter(DIFF_CHR_DIFF_GENES_f, DIFF_CHR_DIFF_GENES_mq, frm_mRNAseqOptions.MQuality_ThresholdFilter);   //FATTO
+                    GlobalFunc.MQFilter(DIFF_CHR_DIFF_GENES_f, DIFF_CHR_DIFF_GENES_mq, frm_mRNAseqOptions.MQuality_ThresholdFilter);
                 }
                 else
                 {
@@ -469,7 +469,7 @@ namespace FusionAnalyser
                 if (frm_mRNAseqOptions.isSAME_CHR_DIFF_GENES == true)
                 {
                     SAME_CHR_DIFF_GENES_mq = Path.Combine(SAME_CHR_DIFF_GENES_EXONSdata_path, "SAME_CHR_DIFF_GENES_EXONSdata_Filter_AP_MQ");
-                    GlobalFunc.MQFilter(SAME_CHR_DIFF_GENES_f, SAME_CHR_DIFF_GENES_mq, frm_mRNAseqOptions.MQuality_ThresholdFilter);   //FATTO
+                    GlobalFunc.MQFilter(SAME_CHR_DIFF_GENES_f, SAME_CHR_DIFF_GENES_mq, frm_mRNAseqOptions.MQuality_ThresholdFilter);
                 }
                 else
                 {
@@ -479,7 +479,7 @@ namespace FusionAnalyser
                 if (frm_mRNAseqOptions.isSAME_CHR_SAME_GENE == true)
                 {
                     SAME_CHR_SAME_GENE_mq = Path.Combine(SAME_CHR_SAME_GENE_EXONSdata_path, "SAME_CHR_SAME_GENE_EXONSdata_Filter_AP_MQ");
-                    GlobalFunc.MQFilter(SAME_CHR_SAME_GENE_f, SAME_CHR_SAME_GENE_mq, frm_mRNAseqOptions.MQuality_ThresholdFilter);   //FATTO
+                    GlobalFunc.MQFilter(SAME_CHR_SAME_GENE_f, SAME_CHR_SAME_GENE_mq, frm_mRNAseqOptions.MQuality_ThresholdFilter);
                 }
                 else
                 {
@@ -504,7 +504,7 @@ namespace FusionAnalyser
                 if (frm_mRNAseqOptions.isSAME_CHR_UNK_EXON == true)
                 {
                     SAME_CHR_UNKNOWN_EXON_n = Path.Combine(SAME_CHR_UNKNOWN_EXON_EXONSdata_path, "SAME_CHR_UNKNOWN_EXON_EXONSdata_Filter_AP_MQ_N");
-                    GlobalFunc.NFilter(SAME_CHR_UNKNOWN_EXON_mq, SAME_CHR_UNKNOWN_EXON_n, frm_mRNAseqOptions.N_ThresholdFilter);   //FATTO
+                    GlobalFunc.NFilter(SAME_CHR_UNKNOWN_EXON_mq, SAME_CHR_UNKNOWN_EXON_n, frm_mRNAseqOptions.N_ThresholdFilter);
                 }
                 else
                 {
@@ -514,7 +514,7 @@ namespace FusionAnalyser
                 if (frm_mRNAseqOptions.isDIFF_CHR_UNK_EXON == true)
                 {
                     DIFF_CHR_UNKNOWN_EXON_n = Path.Combine(DIFF_CHR_UNKNOWN_EXON_EXONSdata_path, "DIFF_CHR_UNKNOWN_EXON_EXONSdata_Filter_AP_MQ_N");
-                    GlobalFunc.NFilter(DIFF_CHR_UNKNOWN_EXON_mq, DIFF_CHR_UNKNOWN_EXON_n, frm_mRNAseqOptions.N_ThresholdFilter);   //FATTO
+                    GlobalFunc.NFilter(DIFF_CHR_UNKNOWN_EXON_mq, DIFF_CHR_UNKNOWN_EXON_n, frm_mRNAseqOptions.N_ThresholdFilter);
                 }
                 else
                 {
@@ -524,7 +524,7 @@ namespace FusionAnalyser
                 if (frm_mRNAseqOptions.isHALF_MAPPED == true)
                 {
                     HALF_MAPPED_n = Path.Combine(HALF_MAPPED_EXONSdata_path, "HALF_MAPPED_EXONSdata_Filter_AP_MQ_N");
-                    GlobalFunc.NFilter(HALF_MAPPED_mq, HALF_MAPPED_n, frm_mRNAseqOptions.N_ThresholdFilter);   //FATTO
+                    GlobalFunc.NFilter(HALF_MAPPED_mq, HALF_MAPPED_n, frm_mRNAseqOptions.N_ThresholdFilter);
                 }
                 else
                 {
@@ -534,7 +534,7 @@ namespace FusionAnalyser
                 if (frm_mRNAseqOptions.isDIFF_CHR_DIFF_GENES == true)
                 {
                     DIFF_CHR_DIFF_GENES_n = Path.Combine(DIFF_CHR_DIFF_GENES_EXONSdata_path, "DIFF_CHR_DIFF_GENES_EXONSdata_Filter_AP_MQ_N");
-                    GlobalFunc.NFilter(DIFF_CHR_DIFF_GENES_mq, DIFF_CHR_DIFF_GENES_n, frm_mRNAseqOptions.N_ThresholdFilter);   //FATTO
+                    GlobalFunc.NFilter(DIFF_CHR_DIFF_GENES_mq, DIFF_CHR_DIFF_GENES_n, frm_mRNAseqOptions.N_ThresholdFilter);
                 }
                 else
                 {
@@ -544,7 +544,7 @@ namespace FusionAnalyser
                 if (frm_mRNAseqOptions.isSAME_CHR_DIFF_GENES == true)
                 {
                     SAME_CHR_DIFF_GENES_n = Path.Combine(SAME_CHR_DIFF_GENES_EXONSdata_path, "SAME_CHR_DIFF_GENES_EXONSdata_Filter_AP_MQ_N");
-                    GlobalFunc.NFilter(SAME_CHR_DIFF_GENES_mq, SAME_CHR_DIFF_GENES_n, frm_mRNAseqOptions.N_ThresholdFilter);   //FATTO
+                    GlobalFunc.NFilter(SAME_CHR_DIFF_GENES_mq, SAME_CHR_DIFF_GENES_n, frm_mRNAseqOptions.N_ThresholdFilter);
                 }
                 else
                 {
@@ -554,7 +554,7 @@ namespace FusionAnalyser
                 if (frm_mRNAseqOptions.isSAME_CHR_SAME_GENE == true)
                 {
                     SAME_CHR_SAME_GENE_n = Path.Combine(SAME_CHR_SAME_GENE_EXONSdata_path, "SAME_CHR_SAME_GENE_EXONSdata_Filter_AP_MQ_N");
-                    GlobalFunc.NFilter(SAME_CHR_SAME_GENE_mq, SAME_CHR_SAME_GENE_n, frm_mRNAseqOptions.N_ThresholdFilter);   //FATTO
+                    GlobalFunc.NFilter(SAME_CHR_SAME_GENE_mq, SAME_CHR_SAME_GENE_n, frm_mRNAseqOptions.N_ThresholdFilter);
                 }
                 else
                 {
@@ -581,7 +581,7 @@ namespace FusionAnalyser
                     SAME_CHR_UNKNOWN_EXON_rq = Path.Combine(SAME_CHR_UNKNOWN_EXON_EXONSdata_path, "SAME_CHR_UNKNOWN_EXON_EXONSdata_Filter_AP_MQ_N_RQ");
                     // The RQ filter takes both a quality threshold and the number of bases allowed
                     // below it for each read.
-                    GlobalFunc.RQFilter(SAME_CHR_UNKNOWN_EXON_n, SAME_CHR_UNKNOWN_EXON_rq, frm_mRNAseqOptions.RQuality_ThresholdFilter, frm_mRNAseqOptions.RQualityBases);   //FATTO
+                    GlobalFunc.RQFilter(SAME_CHR_UNKNOWN_EXON_n, SAME_CHR_UNKNOWN_EXON_rq, frm_mRNAseqOptions.RQuality_ThresholdFilter, frm_mRNAseqOptions.RQualityBases);
                 }
                 else
                 {
@@ -591,7 +591,7 @@ namespace FusionAnalyser
                 if (frm_mRNAseqOptions.isDIFF_CHR_UNK_EXON == true)
                 {
                     DIFF_CHR_UNKNOWN_EXON_rq = Path.Combine(DIFF_CHR_UNKNOWN_EXON_EXONSdata_path, "DIFF_CHR_UNKNOWN_EXON_EXONSdata_Filter_AP_MQ_N_RQ");
-                    GlobalFunc.RQFilter(DIFF_CHR_UNKNOWN_EXON_n, DIFF_CHR_UNKNOWN_EXON_rq, frm_mRNAseqOptions.RQuality_ThresholdFilter, frm_mRNAseqOptions.RQualityBases);   //FATTO
+                    GlobalFunc.RQFilter(DIFF_CHR_UNKNOWN_EXON_n, DIFF_CHR_UNKNOWN_EXON_rq, frm_mRNAseqOptions.RQuality_ThresholdFilter, frm_mRNAseqOptions.RQualityBases);
                 }
                 else
                 {
@@ -601,7 +601,7 @@ namespace FusionAnalyser
                 if (frm_mRNAseqOptions.isHALF_MAPPED == true)
                 {
                     HALF_MAPPED_rq = Path.Combine(HALF_MAPPED_EXONSdata_path, "HALF_MAPPED_EXONSdata_Filter_AP_MQ_N_RQ");
-                    GlobalFunc.RQFilter(HALF_MAPPED_n, HALF_MAPPED_rq, frm_mRNAseqOptions.RQuality_ThresholdFilter, frm_mRNAseqOptions.RQualityBases);   //FATTO
+                    GlobalFunc.RQFilter(HALF_MAPPED_n, HALF_MAPPED_rq, frm_mRNAseqOptions.RQuality_ThresholdFilter, frm_mRNAseqOptions.RQualityBases);
                 }
                 else
                 {
@@ -611,7 +611,7 @@ namespace FusionAnalyser
                 if (frm_mRNAseqOptions.isDIFF_CHR_DIFF_GENES == true)
                 {
                     DIFF_CHR_DIFF_GENES_rq = Path.Combine(DIFF_CHR_DIFF_GENES_EXONSdata_path, "DIFF_CHR_DIFF_GENES_EXONSdata_Filter_AP_MQ_N_RQ");
-                    GlobalFunc.RQFilter(DIFF_CHR_DIFF_GENES_n, DIFF_CHR_DIFF_GENES_rq, frm_mRNAseqOptions.RQuality_ThresholdFilter, frm_mRNAseqOptions.RQualityBases);   //FATTO
+                    GlobalFunc.RQFilter(DIFF_CHR_DIFF_GENES_n, DIFF_CHR_DIFF_GENES_rq, frm_mRNAseqOptions.RQuality_ThresholdFilter, frm_mRNAseqOptions.RQualityBases);
                 }
                 else
                 {
@@ -621,7 +621,7 @@ namespace FusionAnalyser
                 if (frm_mRNAseqOptions.isSAME_CHR_DIFF_GENES == true)
                 {
                     SAME_CHR_DIFF_GENES_rq = Path.Combine(SAME_CHR_DIFF_GENES_EXONSdata_path, "SAME_CHR_DIFF_GENES_EXONSdata_Filter_AP_MQ_N_RQ");
-                    GlobalFunc.RQFilter(SAME_CHR_DIFF_GENES_n, SAME_CHR_DIFF_GENES_rq, frm_mRNAseqOptions.RQuality_ThresholdFilter, frm_mRNAseqOptions.RQualityBases);   //FATTO
+                    GlobalFunc.RQFilter(SAME_CHR_DIFF_GENES_n, SAME_CHR_DIFF_GENES_rq, frm_mRNAseqOptions.RQuality_ThresholdFilter, frm_mRNAseqOptions.RQualityBases);
                 }
                 else
                 {
@@ -631,7 +631,7 @@ namespace FusionAnalyser
                 if (frm_mRNAseqOptions.isSAME_CHR_SAME_GENE == true)
                 {
                     SAME_CHR_SAME_GENE_rq = Path.Combine(SAME_CHR_SAME_GENE_EXONSdata_path, "SAME_CHR_SAME_GENE_EXONSdata_Filter_AP_MQ_N_RQ");
-                    GlobalFunc.RQFilter(SAME_CHR_SAME_GENE_n, SAME_CHR_SAME_GENE_rq, frm_mRNAseqOptions.RQuality_ThresholdFilter, frm_mRNAseqOptions.RQualityBases);   //FATTO
+                    GlobalFunc.RQFilter(SAME_CHR_SAME_GENE_n, SAME_CHR_SAME_GENE_rq, frm_mRNAseqOptions.RQuality_ThresholdFilter, frm_mRNAseqOptions.RQualityBases);
                 }
                 else
                 {
@@ -663,7 +663,7 @@ namespace FusionAnalyser
                 if (frm_mRNAseqOptions.isDIFF_CHR_DIFF_GENES == true)
                 {
                     DIFF_CHR_DIFF_GENES_h = Path.Combine(DIFF_CHR_DIFF_GENES_EXONSdata_path, "DIFF_CHR_DIFF_GENES_EXONSdata_Filter_AP_MQ_N_RQ_T");
-                    GlobalFunc.ThresholdFilter(DIFF_CHR_DIFF_GENES_rq, DIFF_CHR_DIFF_GENES_h, frm_mRNAseqOptions.Counts_ThresholdFilter);   //FATTO
+                    GlobalFunc.ThresholdFilter(DIFF_CHR_DIFF_GENES_rq, DIFF_CHR_DIFF_GENES_h, frm_mRNAseqOptions.Counts_ThresholdFilter);
                 }
                 else
                 {
@@ -673,7 +673,7 @@ namespace FusionAnalyser
                 if (frm_mRNAseqOptions.isSAME_CHR_DIFF_GENES == true)
                 {
                     SAME_CHR_DIFF_GENES_h = Path.Combine(SAME_CHR_DIFF_GENES_EXONSdata_path, "SAME_CHR_DIFF_GENES_EXONSdata_Filter_AP_MQ_N_RQ_T");
-                    GlobalFunc.ThresholdFilter(SAME_CHR_DIFF_GENES_rq, SAME_CHR_DIFF_GENES_h, frm_mRNAseqOptions.Counts_ThresholdFilter);   //FATTO
+                    GlobalFunc.ThresholdFilter(SAME_CHR_DIFF_GENES_rq, SAME_CHR_DIFF_GENES_h, frm_mRNAseqOptions.Counts_ThresholdFilter);
                 }
                 else
                 {
@@ -695,7 +695,7 @@ namespace FusionAnalyser
                     sDIFF_CHR_DIFF_GENES_EXONS_H = Path.Combine(DIFF_CHR_DIFF_GENES_EXONSdata_path, "DIFF_CHR_DIFF_GENES_EXONSdata_Filter_AP_MQ_N_RQ_T_H");
                     // The homology output path is stored straight into the public field. The
                     // junction builders read that field, so this stage must run before them.
-                    GlobalFunc.HomologyFilter(DIFF_CHR_DIFF_GENES_h, sDIFF_CHR_DIFF_GENES_EXONS_H, frm_mRNAseqOptions.HomologyFilterThreshold);   //FATTO
+                    GlobalFunc.HomologyFilter(DIFF_CHR_DIFF_GENES_h, sDIFF_CHR_DIFF_GENES_EXONS_H, frm_mRNAseqOptions.HomologyFilterThreshold);
                 }
                 else
                 {
@@ -705,7 +705,7 @@ namespace FusionAnalyser
                 if (frm_mRNAseqOptions.isSAME_CHR_DIFF_GENES == true)
                 {
                     sSAME_CHR_DIFF_GENES_EXONS_H = Path.Combine(SAME_CHR_DIFF_GENES_EXONSdata_path, "SAME_CHR_DIFF_GENES_EXONSdata_Filter_AP_MQ_N_RQ_T_H");
-                    GlobalFunc.HomologyFilter(SAME_CHR_DIFF_GENES_h, sSAME_CHR_DIFF_GENES_EXONS_H, frm_mRNAseqOptions.HomologyFilterThreshold);   //FATTO
+                    GlobalFunc.HomologyFilter(SAME_CHR_DIFF_GENES_h, sSAME_CHR_DIFF_GENES_EXONS_H, frm_mRNAseqOptions.HomologyFilterThreshold);
                 }
                 else
                 {
