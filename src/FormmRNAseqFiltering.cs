@@ -65,10 +65,6 @@ namespace FusionAnalyser
                 button1.Enabled = false;
                 buttonOption.Enabled = false;
 
-                //inizializzazione varibili di lavoro
-                List<FormmRNAseq.JunctionInfo> Lista_Analisi = new List<FormmRNAseq.JunctionInfo>();  //struttura di Junction con tutte le informazioni richieste
-                List<FormmRNAseq.JunctionInfo> Junction_Counter_Out = new List<FormmRNAseq.JunctionInfo>();  //struttura di Junction senza allineamenti, utile per contare le junction multiple in un unico record
-
                 //CREAZIONE CARTELLA DI OUTPUT - OUTPUT FOLDER CREATION
                 Directory.CreateDirectory(Path.Combine(sOutputFolder, "SAME_CHR_UNKNOWN_EXON"));
                 // CreateDirectory does nothing if a folder already exists, so running again into
@@ -115,8 +111,7 @@ namespace FusionAnalyser
                 // The date and time parts are joined without zero padding, and a space comes
                 // before the seconds. For example, 3 March 2024 at 09:05:07 is shown as "3/3/2024
                 // 9:5 7''".
-                string Start_Time3 = "FILTERING STARTED AT: " + System.DateTime.Now.Day.ToString() + "/" + System.DateTime.Now.Month.ToString() + "/" + System.DateTime.Now.Year.ToString() + " " + System.DateTime.Now.Hour.ToString() + ":" + System.DateTime.Now.Minute.ToString() + " " + System.DateTime.Now.Second.ToString() + "''";
-                ReportInTxt(Start_Time3);
+                ReportInTxt("FILTERING STARTED AT: " + System.DateTime.Now.Day.ToString() + "/" + System.DateTime.Now.Month.ToString() + "/" + System.DateTime.Now.Year.ToString() + " " + System.DateTime.Now.Hour.ToString() + ":" + System.DateTime.Now.Minute.ToString() + " " + System.DateTime.Now.Second.ToString() + "''");
                 ReportInTxt("");
                 // ApplyFilters must run before either junction step. It sets
                 // sHALF_MAPPED_EXONS_FILTERED and the two *_EXONS_H fields that those steps read.
@@ -143,8 +138,7 @@ namespace FusionAnalyser
                         sOutputFolder, Chrs);
                     ReportInTxt("Intrachromosomal junctions generated successfully!");
 
-                    string Start_Time6 = "INTRACHROMOSOMAL JUNCTIONS PROCESSING ENDED AT: " + System.DateTime.Now.Day.ToString() + "/" + System.DateTime.Now.Month.ToString() + "/" + System.DateTime.Now.Year.ToString() + " " + System.DateTime.Now.Hour.ToString() + ":" + System.DateTime.Now.Minute.ToString() + " " + System.DateTime.Now.Second.ToString() + "''";
-                    ReportInTxt(Start_Time6);
+                    ReportInTxt("INTRACHROMOSOMAL JUNCTIONS PROCESSING ENDED AT: " + System.DateTime.Now.Day.ToString() + "/" + System.DateTime.Now.Month.ToString() + "/" + System.DateTime.Now.Year.ToString() + " " + System.DateTime.Now.Hour.ToString() + ":" + System.DateTime.Now.Minute.ToString() + " " + System.DateTime.Now.Second.ToString() + "''");
                     ReportInTxt("");
                 }
 
@@ -166,14 +160,12 @@ namespace FusionAnalyser
                         sOutputFolder, Chrs);
                     ReportInTxt("Extrachromosomal junctions generated successfully!");
 
-                    string Start_Time7 = "EXTRACHROMOSOMAL JUNCTIONS PROCESSING ENDED AT: " + System.DateTime.Now.Day.ToString() + "/" + System.DateTime.Now.Month.ToString() + "/" + System.DateTime.Now.Year.ToString() + " " + System.DateTime.Now.Hour.ToString() + ":" + System.DateTime.Now.Minute.ToString() + " " + System.DateTime.Now.Second.ToString() + "''";
-                    ReportInTxt(Start_Time7);
+                    ReportInTxt("EXTRACHROMOSOMAL JUNCTIONS PROCESSING ENDED AT: " + System.DateTime.Now.Day.ToString() + "/" + System.DateTime.Now.Month.ToString() + "/" + System.DateTime.Now.Year.ToString() + " " + System.DateTime.Now.Hour.ToString() + ":" + System.DateTime.Now.Minute.ToString() + " " + System.DateTime.Now.Second.ToString() + "''");
                     ReportInTxt("");
                 }
 
                 ReportInTxt("");
-                string Start_Time10 = "PROCESS ENDED AT: " + System.DateTime.Now.Day.ToString() + "/" + System.DateTime.Now.Month.ToString() + "/" + System.DateTime.Now.Year.ToString() + " " + System.DateTime.Now.Hour.ToString() + ":" + System.DateTime.Now.Minute.ToString() + " " + System.DateTime.Now.Second.ToString() + "''";
-                ReportInTxt(Start_Time10);
+                ReportInTxt("PROCESS ENDED AT: " + System.DateTime.Now.Day.ToString() + "/" + System.DateTime.Now.Month.ToString() + "/" + System.DateTime.Now.Year.ToString() + " " + System.DateTime.Now.Hour.ToString() + ":" + System.DateTime.Now.Minute.ToString() + " " + System.DateTime.Now.Second.ToString() + "''");
                 ReportInTxt("");
 
                 //Generazione file di report 
@@ -187,9 +179,6 @@ namespace FusionAnalyser
                 ReportInTxt("Now generating the report module...");
 
                 //Creazione dati per diagramma circolare
-                List<FormmRNAseq.CircularDiagramInfo> ReportInfo = new List<FormmRNAseq.CircularDiagramInfo>();
-
-
                 if (frm_mRNAseqOptions.isShowCircularDiagram == true)
                 {
                     // The diagram is opened on sOutputFolder, so it relies on the results already
@@ -1689,7 +1678,6 @@ namespace FusionAnalyser
             string last_geneStrand = "";
             string Chromosome = "";
             GlobalFunc.Gene ThisGene = new GlobalFunc.Gene("", "", 0, 0, null, null, null, null);
-            GlobalFunc.Gene lastGene = new GlobalFunc.Gene("", "", 0, 0, null, null, null, null);
             List<int> lstStartsExons = new List<int>();
             List<int> lstEndsExons = new List<int>();
             List<string> lstSeqExons = new List<string>();
