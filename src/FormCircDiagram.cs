@@ -283,16 +283,16 @@ namespace FusionAnalyser
                 return;
             }
 
-            List<string> listChromosome1_with_junction = new List<string>(); //  at same chromosome
-            List<string> listChromosome2_with_junction = new List<string>();
-            List<string> listChromosome1_without_junction = new List<string>(); //  at different chromosomes
-            List<string> listChromosome2_without_junction = new List<string>();
+            List<string> listSameChrGene1 = new List<string>(); //  at same chromosome
+            List<string> listSameChrGene2 = new List<string>();
+            List<string> listDiffChrGene1 = new List<string>(); //  at different chromosomes
+            List<string> listDiffChrGene2 = new List<string>();
             string Evidence = "";
             string Chr1 = "";
             string Chr2 = "";
             string RESULTS = Path.Combine(sProjectFolder, "RESULTS");
-            string Chromosome_fusions_with_junction = Path.Combine(RESULTS, "HALF_MAPPED_SAME_CHR_Junctions_Data");
-            string Physical_distance_with_junction = Path.Combine(RESULTS, "HALF_MAPPED_DIFF_CHR_Junctions_Data");
+            string SameChrJunctionsPath = Path.Combine(RESULTS, "HALF_MAPPED_SAME_CHR_Junctions_Data");
+            string DiffChrJunctionsPath = Path.Combine(RESULTS, "HALF_MAPPED_DIFF_CHR_Junctions_Data");
 
             foreach (DataGridViewCell thisCell in dataGridView1.SelectedCells)
             {
@@ -305,14 +305,14 @@ namespace FusionAnalyser
                         Chr2 = dataGridView1.Rows[thisCell.RowIndex].Cells[2].Value.ToString();
                         if (Chr1 == Chr2)
                         {
-                            listChromosome1_with_junction.Add(dataGridView1.Rows[thisCell.RowIndex].Cells[3].Value.ToString());
-                            listChromosome2_with_junction.Add(dataGridView1.Rows[thisCell.RowIndex].Cells[4].Value.ToString());
+                            listSameChrGene1.Add(dataGridView1.Rows[thisCell.RowIndex].Cells[3].Value.ToString());
+                            listSameChrGene2.Add(dataGridView1.Rows[thisCell.RowIndex].Cells[4].Value.ToString());
                             break;
                         }
                         else
                         {
-                            listChromosome1_without_junction.Add(dataGridView1.Rows[thisCell.RowIndex].Cells[3].Value.ToString());
-                            listChromosome2_without_junction.Add(dataGridView1.Rows[thisCell.RowIndex].Cells[4].Value.ToString());
+                            listDiffChrGene1.Add(dataGridView1.Rows[thisCell.RowIndex].Cells[3].Value.ToString());
+                            listDiffChrGene2.Add(dataGridView1.Rows[thisCell.RowIndex].Cells[4].Value.ToString());
                             break;
                         }
                     }
@@ -322,11 +322,11 @@ namespace FusionAnalyser
             string[] dataLines = new string[5]; //  each junction record spans 5 lines
             string diagramLhsGene = "";
             string diagramRhsGene = "";
-            List<string> listCircularDiagrams = new List<string>();
+            List<string> listJunctionRecords = new List<string>();
 
-            if (listChromosome1_with_junction.Count > 0)
+            if (listSameChrGene1.Count > 0)
             {
-                using (StreamReader HALF_MAPPED_SAME_CHR_Junctions_Data = new StreamReader(Chromosome_fusions_with_junction))
+                using (StreamReader HALF_MAPPED_SAME_CHR_Junctions_Data = new StreamReader(SameChrJunctionsPath))
                 {
                     while (!(HALF_MAPPED_SAME_CHR_Junctions_Data.EndOfStream))
                     {
@@ -339,16 +339,16 @@ namespace FusionAnalyser
                         diagramLhsGene = dataLines[0].Split('\t')[2];
                         diagramRhsGene = dataLines[0].Split('\t')[4];
 
-                        for (int i = 0; i < listChromosome1_with_junction.Count; i++)
+                        for (int i = 0; i < listSameChrGene1.Count; i++)
                         {
-                            if (diagramLhsGene == listChromosome1_with_junction[i] && diagramRhsGene == listChromosome2_with_junction[i] || diagramLhsGene == listChromosome2_with_junction[i] && diagramRhsGene == listChromosome1_with_junction[i])
+                            if (diagramLhsGene == listSameChrGene1[i] && diagramRhsGene == listSameChrGene2[i] || diagramLhsGene == listSameChrGene2[i] && diagramRhsGene == listSameChrGene1[i])
                             {
-                                listCircularDiagrams.Add(dataLines[0]);
-                                listCircularDiagrams.Add(dataLines[1]);
-                                listCircularDiagrams.Add(dataLines[2]);
-                                listCircularDiagrams.Add(dataLines[3]);
-                                listCircularDiagrams.Add(dataLines[4]);
-                                listCircularDiagrams.Add("");
+                                listJunctionRecords.Add(dataLines[0]);
+                                listJunctionRecords.Add(dataLines[1]);
+                                listJunctionRecords.Add(dataLines[2]);
+                                listJunctionRecords.Add(dataLines[3]);
+                                listJunctionRecords.Add(dataLines[4]);
+                                listJunctionRecords.Add("");
                                 break;
                             }
                         }
@@ -356,9 +356,9 @@ namespace FusionAnalyser
                 }
             }
 
-            if (listChromosome1_without_junction.Count > 0)
+            if (listDiffChrGene1.Count > 0)
             {
-                using (StreamReader HALF_MAPPED_DIFF_CHR_Junctions_Data = new StreamReader(Physical_distance_with_junction))
+                using (StreamReader HALF_MAPPED_DIFF_CHR_Junctions_Data = new StreamReader(DiffChrJunctionsPath))
                 {
                     while (!(HALF_MAPPED_DIFF_CHR_Junctions_Data.EndOfStream))
                     {
@@ -371,16 +371,16 @@ namespace FusionAnalyser
                         diagramLhsGene = dataLines[0].Split('\t')[2];
                         diagramRhsGene = dataLines[0].Split('\t')[4];
 
-                        for (int i = 0; i < listChromosome1_without_junction.Count; i++)
+                        for (int i = 0; i < listDiffChrGene1.Count; i++)
                         {
-                            if (diagramLhsGene == listChromosome1_without_junction[i] && diagramRhsGene == listChromosome2_without_junction[i] || diagramLhsGene == listChromosome2_without_junction[i] && diagramRhsGene == listChromosome1_without_junction[i])
+                            if (diagramLhsGene == listDiffChrGene1[i] && diagramRhsGene == listDiffChrGene2[i] || diagramLhsGene == listDiffChrGene2[i] && diagramRhsGene == listDiffChrGene1[i])
                             {
-                                listCircularDiagrams.Add(dataLines[0]);
-                                listCircularDiagrams.Add(dataLines[1]);
-                                listCircularDiagrams.Add(dataLines[2]);
-                                listCircularDiagrams.Add(dataLines[3]);
-                                listCircularDiagrams.Add(dataLines[4]);
-                                listCircularDiagrams.Add("");
+                                listJunctionRecords.Add(dataLines[0]);
+                                listJunctionRecords.Add(dataLines[1]);
+                                listJunctionRecords.Add(dataLines[2]);
+                                listJunctionRecords.Add(dataLines[3]);
+                                listJunctionRecords.Add(dataLines[4]);
+                                listJunctionRecords.Add("");
                                 break;
                             }
                         }
@@ -388,7 +388,7 @@ namespace FusionAnalyser
                 }
             }
 
-            GenerateJunctionInfo(listCircularDiagrams);
+            GenerateJunctionInfo(listJunctionRecords);
         }
 
         private void GenerateJunctionInfo(List<string> listJunctions)
