@@ -886,29 +886,29 @@ namespace FusionAnalyser
 
         private Double CalculateScore(int ReadsCount, bool isJunctionDetected, bool isReciprocalTranslocation, bool isGenesStrandCorrect, bool isJunctionInFrame)
         {
-            double iGainStep1 = 1.0;
-            double iGainStep2 = 1.0;
-            double iGainStep3 = 1.0;
-            double iGainStep4 = 1.0;
+            double dJunctionGain = 1.0;
+            double dReciprocalGain = 1.0;
+            double dGenesStrandGain = 1.0;
+            double dInFrameGain = 1.0;
 
             if (isJunctionDetected)
             {
-                iGainStep1 = frmCircDiagramOptions.JunctionGain;
+                dJunctionGain = frmCircDiagramOptions.JunctionGain;
             }
             if (isReciprocalTranslocation)
             {
-                iGainStep2 = frmCircDiagramOptions.ReciprocalGain;
+                dReciprocalGain = frmCircDiagramOptions.ReciprocalGain;
             }
             if (isGenesStrandCorrect)
             {
-                iGainStep3 = frmCircDiagramOptions.GenesStrainCorrectGain;
+                dGenesStrandGain = frmCircDiagramOptions.GenesStrandCorrectGain;
             }
             if (isJunctionInFrame)
             {
-                iGainStep4 = frmCircDiagramOptions.InFrameGain;
+                dInFrameGain = frmCircDiagramOptions.InFrameGain;
             }
 
-            double Score = ReadsCount * frmCircDiagramOptions.ReadsGain * iGainStep1 * iGainStep2 * iGainStep3 * iGainStep4;
+            double Score = ReadsCount * frmCircDiagramOptions.ReadsGain * dJunctionGain * dReciprocalGain * dGenesStrandGain * dInFrameGain;
             return Score;
         }
 

@@ -10,7 +10,7 @@ namespace FusionAnalyser
         public double ReadsGain = 1;
         public double JunctionGain = 2;
         public double ReciprocalGain = 2;
-        public double GenesStrainCorrectGain = 2;
+        public double GenesStrandCorrectGain = 2;
         public double InFrameGain = 2;
 
         // Lowest alpha of an arc, 1 to 255
@@ -39,7 +39,7 @@ namespace FusionAnalyser
                 txtReadsGain.Text = ReadsGain.ToString(CultureInfo.InvariantCulture);
                 txtJunctionGain.Text = JunctionGain.ToString(CultureInfo.InvariantCulture);
                 txtReciprocalGain.Text = ReciprocalGain.ToString(CultureInfo.InvariantCulture);
-                txtGenesStrandCorrectGain.Text = GenesStrainCorrectGain.ToString(CultureInfo.InvariantCulture);
+                txtGenesStrandCorrectGain.Text = GenesStrandCorrectGain.ToString(CultureInfo.InvariantCulture);
                 txtInFrameGain.Text = InFrameGain.ToString(CultureInfo.InvariantCulture);
                 txtAlphaMinimum.Text = AlphaMinimum.ToString(CultureInfo.InvariantCulture);
             }
@@ -50,7 +50,7 @@ namespace FusionAnalyser
             ReadsGain = Convert.ToDouble(txtReadsGain.Text, CultureInfo.InvariantCulture);
             JunctionGain = Convert.ToDouble(txtJunctionGain.Text, CultureInfo.InvariantCulture);
             ReciprocalGain = Convert.ToDouble(txtReciprocalGain.Text, CultureInfo.InvariantCulture);
-            GenesStrainCorrectGain = Convert.ToDouble(txtGenesStrandCorrectGain.Text, CultureInfo.InvariantCulture);
+            GenesStrandCorrectGain = Convert.ToDouble(txtGenesStrandCorrectGain.Text, CultureInfo.InvariantCulture);
             InFrameGain = Convert.ToDouble(txtInFrameGain.Text, CultureInfo.InvariantCulture);
             // kept inside 1~255, the range of the viewer's track bar
             AlphaMinimum = Math.Min(255, Math.Max(1, Convert.ToInt32(txtAlphaMinimum.Text, CultureInfo.InvariantCulture)));
