@@ -217,8 +217,6 @@ public class Alignment
         // Begining of the alignment
         iColumnTemp = iEndAlignmentX;
         iLineTemp = iEndAlignmentY;
-        iColumnTemp = iEndAlignmentX;
-        iLineTemp = iEndAlignmentY;
         iLengthFinal = 0;
         // This first pass only counts steps to size the array; the origin itself is not counted.
         // Example: for "AC" and "C" ending at (2,1) by D from (1,0), the walk is D then X, giving

@@ -2379,22 +2379,20 @@ namespace FusionAnalyser
                                     {
                                         if (FusionData_temp.Gene1 == listSerializationReport[iCiclo][2])
                                         {
-                                            FusionData switchingCharacter = FusionData_temp;
                                             string auxialiaryString = FusionData_temp.Chromosome1;
-                                            switchingCharacter.Chromosome1 = FusionData_temp.Chromosome2;
-                                            switchingCharacter.Chromosome2 = auxialiaryString;
+                                            FusionData_temp.Chromosome1 = FusionData_temp.Chromosome2;
+                                            FusionData_temp.Chromosome2 = auxialiaryString;
                                             auxialiaryString = FusionData_temp.Gene1;
-                                            switchingCharacter.Gene1 = FusionData_temp.Gene2;
-                                            switchingCharacter.Gene2 = auxialiaryString;
+                                            FusionData_temp.Gene1 = FusionData_temp.Gene2;
+                                            FusionData_temp.Gene2 = auxialiaryString;
                                             auxialiaryString = FusionData_temp.ExonsUpstream[0];
-                                            switchingCharacter.ExonsUpstream[0] = FusionData_temp.AlternativeExonUpstream;
-                                            switchingCharacter.AlternativeExonUpstream = auxialiaryString;
+                                            FusionData_temp.ExonsUpstream[0] = FusionData_temp.AlternativeExonUpstream;
+                                            FusionData_temp.AlternativeExonUpstream = auxialiaryString;
                                             auxialiaryString = FusionData_temp.ExonsDownstream[0];
-                                            switchingCharacter.ExonsDownstream[0] = FusionData_temp.AlternativeExonDownstream;
-                                            switchingCharacter.AlternativeExonDownstream = auxialiaryString;
-                                            switchingCharacter.isGene1First = true;
-                                            switchingCharacter.isGene2First = true;
-                                            FusionData_temp = switchingCharacter;
+                                            FusionData_temp.ExonsDownstream[0] = FusionData_temp.AlternativeExonDownstream;
+                                            FusionData_temp.AlternativeExonDownstream = auxialiaryString;
+                                            FusionData_temp.isGene1First = true;
+                                            FusionData_temp.isGene2First = true;
                                         }
                                         FusionData_temp.UpstreamJunctionExon = FusionData_temp.ExonsUpstream[0];
                                         FusionData_temp.DownstreamJunctionExon = FusionData_temp.ExonsDownstream[0];
